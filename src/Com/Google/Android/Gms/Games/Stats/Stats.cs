@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.SocialPlatforms;
+using GooglePlayGames;
+using GooglePlayGames.BasicApi;
+
+namespace Com.Google.Android.Gms.Games.Stats {
+	/// <summary>
+	/// Loads player stats; the bool is passed through to the request.
+	/// </summary>
+	public interface Stats {
+		Com.Google.Android.Gms.Common.Api.PendingResult<Stats_LoadPlayerStatsResultObject> loadPlayerStats(Com.Google.Android.Gms.Common.Api.GoogleApiClient arg_GoogleApiClient_1, bool arg_bool_2);
+	}
+}

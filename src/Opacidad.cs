@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Opacidad : MonoBehaviour {
+
+	public Image imagen;
+
+	void Awake(){
+		// Looks up the Image on this same GameObject once, so it must sit there.
+		imagen = GetComponent<Image> ();
+	}
+
+	void Update () {
+	
+	}
+	
+
+}
