@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.Advertisements;
+using FishnBirds;
 public class ControlCanvas : MonoBehaviour
 {
 		public string zoneId;
@@ -140,19 +141,19 @@ public class ControlCanvas : MonoBehaviour
         {          
     if(i==0)
         {
-        Player.GetComponent<flappyScript>().enabled = false;
+        Player.GetComponent<Gravedad>().enabled = false;
         Create.SetActive(false);
         BalizaMetros.SetActive(false);
         }
     else if(i>0 && i<=5)
         {
-        Player.GetComponent<flappyScript>().enabled = true;
+        Player.GetComponent<Gravedad>().enabled = true;
         Create.SetActive(false);
         BalizaMetros.SetActive(false);
         }
         else if(i>5)
         {
-        Player.GetComponent<flappyScript>().enabled = true;
+        Player.GetComponent<Gravedad>().enabled = true;
         SistemaGuardado.sistemaGuardado.tuto = false;
         Create.SetActive(true);
         BalizaMetros.SetActive(true);
@@ -368,12 +369,12 @@ public class ControlCanvas : MonoBehaviour
             Agua.transform.position = new Vector2(0,-2.94f);
         if(SistemaGuardado.sistemaGuardado.petJuego != 0)
         {
-            Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_1", 100.0f, (bool success) => {
+            Social.ReportProgress (GPGSIds.achievement_first_pet, 100.0f, (bool success) => {
             });
         }
         if(SistemaGuardado.sistemaGuardado.pet1 ==1 && SistemaGuardado.sistemaGuardado.pet2 ==1 && SistemaGuardado.sistemaGuardado.pet3 ==1)
         {
-             Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_2", 100.0f, (bool success) => {
+             Social.ReportProgress (GPGSIds.achievement_all_pets, 100.0f, (bool success) => {
             });
         }
         }
@@ -541,7 +542,7 @@ public class ControlCanvas : MonoBehaviour
         public void Ranking(){
             if(Social.localUser.authenticated)
             {
-                ((GooglePlayGames.PlayGamesPlatform) Social.Active).ShowLeaderboardUI("YOUR_LEADERBOARD_ID");
+                ((GooglePlayGames.PlayGamesPlatform) Social.Active).ShowLeaderboardUI(GPGSIds.leaderboard_ranking);
             }
             else
             {

@@ -20,14 +20,14 @@ public class GameOver : MonoBehaviour {
 		fuenteAudio = GetComponent <AudioSource> ();
 	}
 	/// <summary>
-	/// flappyScript stays disabled for as long as muerto is true, so input stops after a crash.
+	/// Gravedad, the player's steering, stays disabled for as long as muerto is true, so input stops after a crash.
 	/// </summary>
 	void Update()
 	{
 		if (muerto) {
-			GetComponent <flappyScript> ().enabled = false;
+			GetComponent <Gravedad> ().enabled = false;
 		}else
-			GetComponent <flappyScript> ().enabled = true;
+			GetComponent <Gravedad> ().enabled = true;
     }
     void OnTriggerEnter2D(Collider2D col)
 	{
