@@ -90,6 +90,7 @@ namespace UnityEngine {
 			List<Action> due = later;
 			later = new List<Action> ();
 
+			// A script is marked started as it is sent Start, so Start runs once, before its first Update.
 			Each ("Start", b => !b.started && (b.started = true));
 			Each ("Update", b => b.started);
 			Physics ();

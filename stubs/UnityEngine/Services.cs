@@ -5,7 +5,7 @@ using System.IO;
 using UnityEngine.SocialPlatforms;
 
 namespace UnityEngine {
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Ended, Canceled }
 
 	public struct Touch {
 		public TouchPhase phase;
