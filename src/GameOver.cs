@@ -20,7 +20,8 @@ public class GameOver : MonoBehaviour {
 		fuenteAudio = GetComponent <AudioSource> ();
 	}
 	/// <summary>
-	/// Gravedad, the player's steering, stays disabled for as long as muerto is true, so input stops after a crash.
+	/// Gravedad, the player's steering, stays disabled for as long as muerto is true, so input stops
+	/// after a crash.
 	/// </summary>
 	void Update()
 	{

@@ -24,9 +24,7 @@ public class NotificationCenter {
 		if (!observers.ContainsKey (name)) {
 			observers [name] = new List<Component> ();
 		}
-		if (!observers [name].Contains (observer)) {
-			observers [name].Add (observer);
-		}
+		observers [name].Add (observer);
 
 	}
 

@@ -12,11 +12,7 @@ namespace GooglePlayGames {
 		readonly Dictionary<string, long> best = new Dictionary<string, long> ();
 		readonly List<string> reached = new List<string> ();
 
-		public static PlayGamesPlatform Activate () {
-			PlayGamesPlatform platform = new PlayGamesPlatform ();
-			Social.Active = platform;
-			return platform;
-		}
+		public static void Activate () => Social.Active = new PlayGamesPlatform ();
 
 		public ILocalUser localUser => this;
 		public bool authenticated { get; private set; }

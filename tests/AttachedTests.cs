@@ -93,7 +93,16 @@ public class AttachedTests : GameTest {
 		LogicaRun logica = g.AddComponent<LogicaRun> ();
 		Scenes.Wait (1 / 60f);
 		Assert.Equal (1, logica.intervalo);
-		Assert.InRange (logica.genero, 0, 4);
+		// At the next threshold, not before, a mode is rolled.
+		Puntos puntos = Get<Puntos> ("Puntos");
+		logica.genero = -1;
+		puntos.puntos = logica.intervalos [1] - 1;
+		Scenes.Wait (1 / 60f);
+		Assert.Equal ((1, -1), (logica.intervalo, logica.genero));
+		puntos.puntos = logica.intervalos [1];
+		Scenes.Wait (1 / 60f);
+		Assert.Equal (2, logica.intervalo);
+		Assert.NotEqual (-1, logica.genero);
 
 		var spawns = new (Action make, GameObject piece, float y)[] {
 			(generador.generar, Scenes.Block, 12), (generador.generar1, Scenes.Block, 9), (generador.generarMisiles, Scenes.Block, 9),

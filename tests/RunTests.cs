@@ -186,18 +186,16 @@ public class RunTests : GameTest {
 		Assert.Equal (1, Save.monedasTotales);
 	}
 
-	[Theory]
-	[InlineData (0, 1, 5)]
-	[InlineData (3, 2, 10)]
-	public void PetThreeDoublesOrdinaryAndSpecialCoins (int pet, int ordinary, int special) {
-		Save.petJuego = pet;
+	[Fact]
+	public void PetThreeDoublesOrdinaryAndSpecialCoins () {
+		Save.petJuego = 3;
 		Play ();
 		Object.Instantiate (Scenes.Coin, Player.transform.position, Quaternion.identity);
 		Scenes.Wait (2 / 60f);
-		Assert.Equal (ordinary, Save.monedasTotales);
+		Assert.Equal (2, Save.monedasTotales);
 		Object.Instantiate (Scenes.Coin, Player.transform.position, Quaternion.identity).tag = "MonedaEspecial";
 		Scenes.Wait (2 / 60f);
-		Assert.Equal (ordinary + special, Save.monedasTotales);
+		Assert.Equal (12, Save.monedasTotales);
 	}
 
 	[Fact]

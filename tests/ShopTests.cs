@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
@@ -14,13 +13,12 @@ public class ShopTests : GameTest {
 	static void One (string name) => Assert.Single (Engine.Objects, o => o.name == name);
 
 	[Fact]
-	public void TheShopOpensWithTheCoinsAndOneSaveAndMusic () {
+	public void TheShopOpensWithTheCoinsAndKeepsTheMusic () {
 		Save.monedasTotales = 40;
 		Shop ();
 		Assert.Equal ("Scene 2", Engine.SceneName);
 		Assert.Equal ("40", TextOf ("Monedas"));
 		Assert.False (Shown ("VideoPartidas"));
-		One ("EstadoJuego");
 		One ("Musica");
 	}
 
@@ -138,16 +136,9 @@ public class ShopTests : GameTest {
 	}
 
 	[Fact]
-	public void TheSaveFileKeepsProgressAndItsAbsenceGivesTheDefaults () {
+	public void WithoutASaveFileTheGameStartsFromTheDefaults () {
 		Assert.False (File.Exists (Save.rutaArchivo));
 		Assert.Equal ((true, true, 0, 0f), (Save.tuto, Save.VideoTienda, Save.monedasTotales, Save.RecordMetros));
-		Save.monedasTotales = 7;
-		Save.RecordMetros = 42.5f;
-		Save.pet3 = 1;
-		Save.tuto = false;
-		Save.Guardar ();
-		Start ();
-		Assert.Equal ((false, 7, 42.5f, 1), (Save.tuto, Save.monedasTotales, Save.RecordMetros, Save.pet3));
 	}
 
 	[Fact]

@@ -26,7 +26,7 @@ namespace UnityEngine {
 	/// </summary>
 	public class Animator : Behaviour {
 		public Dictionary<string, (float length, string message)> ends = new Dictionary<string, (float, string)> ();
-		public string state;
+		string state;
 		readonly Dictionary<string, bool> bools = new Dictionary<string, bool> ();
 		float played;
 		bool sent;
@@ -59,9 +59,9 @@ namespace UnityEngine {
 		public void Play () { }
 	}
 
-	/// <summary>An orthographic view of half-height orthographicSize around its object.</summary>
+	/// <summary>An orthographic view of half-height 5 around its object.</summary>
 	public class Camera : Behaviour {
-		public float orthographicSize = 5;
+		const float HalfHeight = 5;
 
 		public static Camera main {
 			get {
@@ -74,7 +74,7 @@ namespace UnityEngine {
 
 		public Vector3 ScreenToWorldPoint (Vector3 p) {
 			Vector3 c = transform.position;
-			float h = orthographicSize, w = h * Screen.width / Screen.height;
+			float h = HalfHeight, w = h * Screen.width / Screen.height;
 			return new Vector3 (c.x + (p.x / Screen.width * 2 - 1) * w, c.y + (p.y / Screen.height * 2 - 1) * h, p.z);
 		}
 	}

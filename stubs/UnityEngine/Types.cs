@@ -30,12 +30,10 @@ namespace UnityEngine {
 		public Vector3 (float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 	}
 
-	/// <summary>Keeps the Euler angles only: the stand-in ignores rotation.</summary>
+	/// <summary>Empty: the stand-in ignores rotation.</summary>
 	public struct Quaternion {
-		public Vector3 eulerAngles;
-
 		public static Quaternion identity => new Quaternion ();
-		public static Quaternion Euler (float x, float y, float z) => new Quaternion { eulerAngles = new Vector3 (x, y, z) };
+		public static Quaternion Euler (float x, float y, float z) => new Quaternion ();
 	}
 
 	public struct Color {
