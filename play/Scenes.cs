@@ -238,7 +238,12 @@ public static class Scenes {
 	public static bool Click (string name) {
 		GameObject g = ui.FirstOrDefault (b => b.name == name && b != null && b.activeSelf && buttons.ContainsKey (b));
 		if (g is null) return false;
-		buttons [g] ();
+		// As Unity's event system does, an exception in the handler goes to the console.
+		try {
+			buttons [g] ();
+		} catch (Exception e) {
+			Debug.LogException (e);
+		}
 		Engine.Step ();
 		return true;
 	}

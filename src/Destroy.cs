@@ -7,7 +7,7 @@ public class Destroy : MonoBehaviour {
 	/// </summary>
 	void OnTriggerEnter2D(Collider2D col)
 	{ //Si algo colisiona contra algo en concreto, hace algo (destruirlo)
-		if (col.gameObject.tag == "Obstaculo" || col.gameObject.tag == "Obstaculo1" || col.gameObject.tag == "Monedas")
+		if (col.gameObject.tag == "Obstaculo" || col.gameObject.tag == "Obstaculo1" || col.gameObject.tag == "Moneda")
 		{ 
 			Destroy(col.gameObject);
 		}

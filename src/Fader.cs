@@ -19,13 +19,11 @@ public class Fader : MonoBehaviour {
 		DontDestroyOnLoad (gameObject);
 	}
 
-	void OnGUI () {
+	// Unity calls OnGUI more than once a frame, so the alpha steps here and OnGUI only draws.
+	void Update () {
 		if (!start) {
 			return;
 		}
-		fadeColor.a = alpha;
-		GUI.color = fadeColor;
-		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), Texture2D.whiteTexture);
 		if (!cargada) {
 			alpha = alpha + fadeDamp * Time.deltaTime;
 			if (alpha >= 1) {
@@ -40,5 +38,14 @@ public class Fader : MonoBehaviour {
 				Destroy (gameObject);
 			}
 		}
+	}
+
+	void OnGUI () {
+		if (!start) {
+			return;
+		}
+		fadeColor.a = alpha;
+		GUI.color = fadeColor;
+		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), Texture2D.whiteTexture);
 	}
 }

@@ -149,11 +149,13 @@ public class RunTests : GameTest {
 	}
 
 	[Fact]
-	public void ObstaclesBelowTheViewAndPortalsAtTheirColliderAreDestroyed () {
+	public void ObstaclesAndMissedCoinsBelowTheViewAndPortalsAtTheirColliderAreDestroyed () {
 		GameObject block = Object.Instantiate (Scenes.Block, new Vector2 (0, -7.5f), Quaternion.identity);
+		GameObject coin = Object.Instantiate (Scenes.Coin, new Vector2 (2, -7.5f), Quaternion.identity);
 		GameObject portal = Object.Instantiate (Scenes.Portal, new Vector2 (0, -6.5f), Quaternion.identity);
 		Scenes.Wait (2 / 60f);
 		Assert.True (block == null);
+		Assert.True (coin == null);
 		Assert.True (portal == null);
 	}
 

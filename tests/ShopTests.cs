@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using UnityEngine.Advertisements;
@@ -142,10 +141,11 @@ public class ShopTests : GameTest {
 	}
 
 	[Fact]
-	public void ASaveFileOfAnotherTypeIsRefused () {
+	public void ASaveFileOfAnotherTypeIsRefusedAndTheMenuStillComesUp () {
 		using (FileStream file = File.Create (Save.rutaArchivo)) {
 			new BinaryFormatter ().Serialize (file, new List<int> { 1 });
 		}
-		Assert.Throws<SerializationException> (Start);
+		Assert.StartsWith ("SerializationException: ", Printed (Start));
+		Assert.True (Shown ("PlayMenu"));
 	}
 }

@@ -96,9 +96,12 @@ namespace UnityEngine {
 			Physics ();
 			foreach (Animator a in objects.Select (o => o.GetComponent<Animator> ()).Where (a => a != null && Live (a) && a.enabled).ToList ()) a.Advance ();
 			foreach (Action action in due) action ();
-			Overlay = null;
-			GuiLabels.Clear ();
-			Each ("OnGUI", b => b.started);
+			// Unity calls OnGUI at least twice a frame: for layout and for repaint.
+			for (int pass = 0; pass < 2; pass++) {
+				Overlay = null;
+				GuiLabels.Clear ();
+				Each ("OnGUI", b => b.started);
+			}
 			guiPresses.Clear ();
 
 			foreach (GameObject o in objects.Where (o => o.dying).ToList ()) {

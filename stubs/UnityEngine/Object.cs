@@ -148,7 +148,12 @@ namespace UnityEngine {
 			}
 			if (m == null || destroyed || go.dying) return;
 			object[] args = m.GetParameters ().Length == 1 ? new[] { value } : null;
-			m.Invoke (this, BindingFlags.DoNotWrapExceptions, null, args, null);
+			try {
+				m.Invoke (this, BindingFlags.DoNotWrapExceptions, null, args, null);
+			} catch (Exception e) {
+				// As in Unity, a script's exception goes to the console and the frame goes on.
+				Debug.LogException (e);
+			}
 		}
 	}
 }

@@ -42,6 +42,7 @@ namespace UnityEngine {
 		public static void Log (object message) => Console.WriteLine (message);
 		public static void LogWarning (object message) => Console.WriteLine ("Warning: " + message);
 		public static void LogError (object message) => Console.WriteLine ("Error: " + message);
+		public static void LogException (Exception e) => Console.WriteLine (e.GetType ().Name + ": " + e.Message + "\n" + e.StackTrace);
 	}
 
 	public static class Application {
