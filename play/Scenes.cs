@@ -12,6 +12,7 @@ using UnityEngine.UI;
 public static class Scenes {
 	/// <summary>Blank placeholder prefabs, each reused for every entry of a list.</summary>
 	public static readonly GameObject Block, HalfBlock, Coin, Side, SlideLeft, SlideRight, Missile, Portal, Tile, Track;
+	static readonly List<GameObject> sections = new List<GameObject> ();
 	static readonly List<GameObject> ui = new List<GameObject> ();
 	static readonly Dictionary<GameObject, Action> buttons = new Dictionary<GameObject, Action> ();
 
@@ -32,12 +33,23 @@ public static class Scenes {
 		Portal.transform.position = new Vector2 (0, 15);
 		Portal.AddComponent<Collider2D> ().isTrigger = true;
 		Tile = Engine.Prefab ("Background", "Untagged");
-		Track = Engine.Prefab ("TrackSection", "Untagged");
-		Track.AddComponent<Rigidbody2D> ().gravityScale = 0;
-		Scrolling (Track);
-		Track1 track = Track.AddComponent<Track1> ();
-		track.listaObstaculos = new List<GameObject> { Block, HalfBlock };
-		track.listaMonedas = Many (Coin, 1);
+		foreach (float lane in new[] { -2f, 0f, 2f }) {
+			sections.Add (Section ("Block", "Obstaculo", 1.6f, lane));
+			sections.Add (Section ("HalfBlock", "Obstaculo1", 0.8f, lane));
+		}
+		Track = sections [0];
+	}
+
+	/// <summary>A track section: a block or half block in one lane and a coin in the next, as its child objects.</summary>
+	static GameObject Section (string block, string tag, float width, float lane) {
+		GameObject section = Scrolling (Engine.Prefab ("TrackSection", "Untagged"));
+		section.AddComponent<Rigidbody2D> ().gravityScale = 0;
+		Collider2D c = Engine.Prefab (block, tag, section).AddComponent<Collider2D> ();
+		c.size = new Vector2 (width, 0.5f);
+		Transform coin = Trigger (Engine.Prefab ("Coin", "Moneda", section), 0.5f, 0.5f).transform;
+		c.transform.position = new Vector2 (lane, 0);
+		coin.position = new Vector2 (lane == 2 ? -2 : lane + 2, -6);
+		return section;
 	}
 
 	/// <summary>Registers the scenes, loads Scene 1 and runs its first frame.</summary>
@@ -88,8 +100,9 @@ public static class Scenes {
 		cam.AddComponent<Camera> ();
 		cam.AddComponent<Velocidad> ().speed = new Vector2 (0, -6.5f);
 		LogicaRun2 logica = cam.AddComponent<LogicaRun2> ();
-		logica.listaTrack = Many (Track, 23);
-		logica.listaTrack1 = Many (Track, 11);
+		// The sections are spread across the lists so that the lanes vary.
+		logica.listaTrack = Enumerable.Range (0, 23).Select (i => sections [i % sections.Count]).ToList ();
+		logica.listaTrack1 = Enumerable.Range (0, 11).Select (i => sections [i % sections.Count]).ToList ();
 		logica.listaTrack2 = Many (Block, 4);
 		Fondo fondo = cam.AddComponent<Fondo> ();
 		fondo.listaFondos = Many (Tile, 1);

@@ -119,6 +119,18 @@ public class AttachedTests : GameTest {
 	}
 
 	[Fact]
+	public void TrackOnePutsAnObstacleInALaneOfEachRowAndACoinAtItsMarkers () {
+		Track1 track = Attach<Track1> ("Track");
+		track.listaObstaculos = new List<GameObject> { Scenes.Block, Scenes.HalfBlock };
+		track.listaMonedas = new List<GameObject> { Scenes.Coin };
+		Scenes.Wait (1 / 60f);
+		List<Vector3> rows = Clones (Scenes.Block).Concat (Clones (Scenes.HalfBlock)).Select (o => o.transform.position).OrderBy (p => p.y).ToList ();
+		Assert.Equal (new[] { 7f, 13f }, rows.Select (p => p.y));
+		Assert.All (rows, p => Assert.Contains (p.x, new[] { -2f, 0f, 2f }));
+		Assert.Equal (new Vector2 (-1.5f, 10), (Vector2)Assert.Single (Clones (Scenes.Coin)).transform.position);
+	}
+
+	[Fact]
 	public void GeneradorMonedasSpawnsCoinsWhenCreate1ReachesPivote1 () {
 		Run ();
 		Get<Fondo> ("Main Camera").enabled = false;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using FishnBirds;
 using UnityEngine;
@@ -65,15 +66,16 @@ public class RunTests : GameTest {
 	public void TrackSectionsAndBackgroundsComeDownAndPassedObstaclesAreCountedAndCleared () {
 		Play ();
 		Ghost ();
-		Scenes.Wait (4);
+		Scenes.Wait (8);
 		Assert.Equal (5, Get<LogicaRun2> ("Main Camera").genero);
 		Assert.NotEmpty (Clones (Scenes.Track));
 		Assert.True (Get<Puntos> ("Puntos").puntos > 1);
-		GameObject block = Clones (Scenes.Block).Concat (Clones (Scenes.HalfBlock)).First ();
+		// A section's block comes down with it.
+		GameObject block = Engine.Objects.First (o => o.tag.StartsWith ("Obstaculo"));
 		float y = block.transform.position.y;
 		Scenes.Wait (1 / 60f);
 		Assert.Equal (y + Get<Velocidad> ("Main Camera").speed.y / 60, block.transform.position.y, 3);
-		Assert.All (Clones (Scenes.Block), b => Assert.True (b.transform.position.y > -8));
+		Assert.All (Engine.Objects.Where (o => o.tag.StartsWith ("Obstaculo")), b => Assert.True (b.transform.position.y > -8));
 
 		int tiles = Clones (Scenes.Tile).Count;
 		GameObject.Find ("Create1").transform.position = GameObject.Find ("Pivote1").transform.position;
@@ -260,6 +262,19 @@ public class RunTests : GameTest {
 		Assert.Equal (2, Save.partidasTotales);
 		Assert.Equal (6, Get<LogicaRun2> ("Main Camera").listaINI.Count);
 		Assert.False (Get<GameOver> ("Player").muerto);
+	}
+
+	[Theory]
+	[InlineData ("Replay")]
+	[InlineData ("Menu")]
+	public void ReplayAndMenuClearTheLastRunsTrack (string button) {
+		Play ();
+		Scenes.Wait (5);
+		List<GameObject> pieces = Engine.Objects.Where (o => o.name == "TrackSection(Clone)" || o.tag == "Moneda" || o.tag.StartsWith ("Obstaculo")).ToList ();
+		Assert.Contains (pieces, o => o.tag.StartsWith ("Obstaculo"));
+		Crash ();
+		Assert.True (Scenes.Click (button));
+		Assert.All (pieces, o => Assert.True (o == null));
 	}
 
 	[Fact]

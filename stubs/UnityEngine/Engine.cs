@@ -35,8 +35,12 @@ namespace UnityEngine {
 		public static void Release () { pressed = false; }
 		public static void PressGui (string label) { guiPresses.Add (label); }
 
-		/// <summary>A blank object outside the scene: never found, updated or woken.</summary>
-		public static GameObject Prefab (string name, string tag) => new GameObject (name, true) { tag = tag };
+		/// <summary>A blank object outside the scene: never found, updated or woken; a child of parent if one is given.</summary>
+		public static GameObject Prefab (string name, string tag, GameObject parent = null) {
+			GameObject g = new GameObject (name, true) { tag = tag };
+			parent?.children.Add (g);
+			return g;
+		}
 
 		/// <summary>Clears the world, the input and the clock, so that a test starts afresh.</summary>
 		public static void Reset () {

@@ -21,7 +21,11 @@ namespace UnityEngine {
 
 		/// <summary>Takes effect at the end of the frame.</summary>
 		public static void Destroy (Object obj) {
-			if (obj is GameObject g && g != null) g.dying = true;
+			if (obj is GameObject g && g != null) {
+				g.dying = true;
+				// Child objects go with their parent.
+				foreach (GameObject child in g.children) Destroy (child);
+			}
 		}
 
 		public static void DontDestroyOnLoad (Object target) {
@@ -38,6 +42,7 @@ namespace UnityEngine {
 
 	public class GameObject : Object {
 		internal readonly List<Component> components = new List<Component> ();
+		internal readonly List<GameObject> children = new List<GameObject> ();
 		internal bool prefab, dying, kept;
 		bool active = true;
 		public string tag = "Untagged";
@@ -108,6 +113,13 @@ namespace UnityEngine {
 				}
 				copy.components.Add (k);
 			}
+			// A prefab's child objects come with it, keeping their names and their places beside it.
+			foreach (GameObject child in original.children) {
+				Vector2 at = (Vector2)copy.transform.position + ((Vector2)child.transform.position - (Vector2)original.transform.position);
+				GameObject c = Clone (child, at, null);
+				c.name = child.name;
+				copy.children.Add (c);
+			}
 			Engine.Wake (copy);
 			return copy;
 		}
@@ -122,8 +134,18 @@ namespace UnityEngine {
 	}
 
 	public class Transform : Component {
-		public Vector3 position;
+		Vector3 at;
 		public Quaternion rotation = Quaternion.identity;
+
+		/// <summary>Moving an object moves its child objects with it.</summary>
+		public Vector3 position {
+			get => at;
+			set {
+				Vector2 by = (Vector2)value - (Vector2)at;
+				at = value;
+				foreach (GameObject child in go.children) child.transform.position = (Vector2)child.transform.position + by;
+			}
+		}
 	}
 
 	public class Behaviour : Component {
