@@ -46,9 +46,8 @@ public static class Scenes {
 		section.AddComponent<Rigidbody2D> ().gravityScale = 0;
 		Collider2D c = Engine.Prefab (block, tag, section).AddComponent<Collider2D> ();
 		c.size = new Vector2 (width, 0.5f);
-		Transform coin = Trigger (Engine.Prefab ("Coin", "Moneda", section), 0.5f, 0.5f).transform;
 		c.transform.position = new Vector2 (lane, 0);
-		coin.position = new Vector2 (lane == 2 ? -2 : lane + 2, -6);
+		Trigger (Engine.Prefab ("Coin", "Moneda", section), 0.5f, 0.5f).transform.position = new Vector2 (lane == 2 ? -2 : lane + 2, -6);
 		return section;
 	}
 
