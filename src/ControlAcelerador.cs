@@ -85,7 +85,7 @@ public class ControlAcelerador : MonoBehaviour
         {
             if (transform.position.x < -0.1f && !centrado)
             {
-                 speed.velocity = new Vector2(velIni + -aceleracionGravedad*(time1-time), 0);
+                 speed.velocity = new Vector2(velIni + -aceleracionGravedad*(time1-time)*Time.deltaTime, 0);
             }
         }
         if (!pulsado)

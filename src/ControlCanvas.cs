@@ -485,6 +485,7 @@ public class ControlCanvas : MonoBehaviour
         Musica.GetComponent<Music>().musica=true;
 }
         public void playMenu(){
+        this.Destroy();
         Init();
         pausa=false;
         Enjuego();

@@ -378,7 +378,7 @@ public class ControlTienda : MonoBehaviour
 	{
 		if (SistemaGuardado.sistemaGuardado.pet1 != 1 && SistemaGuardado.sistemaGuardado.monedasTotales >= precio1 && pet == 1) {
 			GameAnalytics.NewResourceEvent (GAResourceFlowType.Sink, "Monedas", precio1, "Compra", "CompraPetVida");
-			GameAnalytics.NewResourceEvent (GAResourceFlowType.Sink, "Monedas", SistemaGuardado.sistemaGuardado.partidasTotales, "Compra", "CompraPetVidaPartidas");
+			GameAnalytics.NewDesignEvent ("Compra:Pet1:PartidasTotales", (float)SistemaGuardado.sistemaGuardado.partidasTotales);
 			SistemaGuardado.sistemaGuardado.pet1 = 1;
 			SistemaGuardado.sistemaGuardado.Guardar ();
 			SistemaGuardado.sistemaGuardado.monedasTotales = SistemaGuardado.sistemaGuardado.monedasTotales - precio1;
@@ -386,7 +386,7 @@ public class ControlTienda : MonoBehaviour
 		}
 		if (SistemaGuardado.sistemaGuardado.pet2 != 1 && EstadoJuego.GetComponent<SistemaGuardado> ().monedasTotales >= precio2 && pet == 2) {
 			GameAnalytics.NewResourceEvent (GAResourceFlowType.Sink, "Monedas", precio2, "Compra", "CompraPetIman");
-			GameAnalytics.NewResourceEvent (GAResourceFlowType.Sink, "Monedas", SistemaGuardado.sistemaGuardado.partidasTotales, "Compra", "CompraPetImanPartidas");
+			GameAnalytics.NewDesignEvent ("Compra:Pet2:PartidasTotales", (float)SistemaGuardado.sistemaGuardado.partidasTotales);
 			SistemaGuardado.sistemaGuardado.pet2 = 1;
 			SistemaGuardado.sistemaGuardado.Guardar ();
 			SistemaGuardado.sistemaGuardado.monedasTotales = SistemaGuardado.sistemaGuardado.monedasTotales - precio2;
@@ -420,7 +420,7 @@ public class ControlTienda : MonoBehaviour
 			GameAnalytics.NewDesignEvent ("Video:TiendaVideo");
 			SistemaGuardado.sistemaGuardado.VideoTienda = false;
 			// Resetting to 1 means five more games are needed before the next video, matching the
-			// "5 times more" text.
+			// "5 times more" text; a failed video sets it back to 6.
 			SistemaGuardado.sistemaGuardado.cuentaVideo = 1;
 			SistemaGuardado.sistemaGuardado.Guardar ();
 		} else {
@@ -439,7 +439,8 @@ public class ControlTienda : MonoBehaviour
 		BotonCerrar.SetActive (false);
 	}
 	/// <summary>
-	/// Finished and Skipped each add 100 coins and save, while Failed adds nothing.
+	/// Finished and Skipped each add 100 coins and save, while Failed adds nothing and offers the
+	/// video again.
 	/// </summary>
 	private void HandleShowResult(ShowResult result)
 	{
@@ -457,6 +458,8 @@ public class ControlTienda : MonoBehaviour
 			break;
 		case ShowResult.Failed:
 			Debug.LogError ("Video failed to show.");
+			SistemaGuardado.sistemaGuardado.cuentaVideo = 6;
+			SistemaGuardado.sistemaGuardado.Guardar ();
 			break;
 		}
 	}

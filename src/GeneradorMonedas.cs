@@ -80,7 +80,7 @@ public class GeneradorMonedas : MonoBehaviour
                     }
                     else if (pos2 == 2)
                     {
-                        X = 2.6f;
+                        X = -2.6f;
                         Instantiate(listaMonedas[decision], new Vector2(X, Y), Quaternion.identity);
 
                     }

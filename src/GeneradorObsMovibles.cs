@@ -90,7 +90,7 @@ public class GeneradorObsMovibles : MonoBehaviour
                         }
                     }
                     // Sino instanciamos a la derecha.
-                    else if (UnityEngine.Random.RandomRange(0, 2) == 1)
+                    else
                     {
                         pos.x = Derecha.x;
                         pos.y = Y;
@@ -118,7 +118,7 @@ public class GeneradorObsMovibles : MonoBehaviour
                         }
 
                     }
-                    else if (UnityEngine.Random.RandomRange(0, 2) == 1)
+                    else
                     {
                         pos.x = Izquierda.x;
                         pos.y = Y;

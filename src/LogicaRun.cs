@@ -20,7 +20,7 @@ public class LogicaRun : MonoBehaviour {
         intervalos[0] = 1;
 
 
-        for(int i = 1; i < 50; i++){
+        for(int i = 1; i < intervalos.Length; i++){
             intervalos[i] = intervalos[i-1] + UnityEngine.Random.RandomRange(8, 16);
 
         }
@@ -30,7 +30,7 @@ public class LogicaRun : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        if(Puntos.GetComponent<Puntos>().puntos >= intervalos[intervalo]){
+        if(intervalo < intervalos.Length && Puntos.GetComponent<Puntos>().puntos >= intervalos[intervalo]){
 
             elegir = UnityEngine.Random.RandomRange(1, 101);
             if (elegir >= 1 && elegir <= 30)  // Normal: 30

@@ -80,10 +80,6 @@ public class ObstaculoGOtoL : MonoBehaviour {
 			transform.position = Vector2.Lerp(transform.position, new Vector2(Izquierda.x - 2, transform.position.y) ,step);
 
 		}
-		if(ObsIzq){
-			transform.position = Vector2.Lerp(transform.position, new Vector2(Izquierda.x - 2, transform.position.y) ,step);
-			print ("me muevo");
-		}
 	}
 
 		

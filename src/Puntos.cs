@@ -61,6 +61,11 @@ public class Puntos : MonoBehaviour {
 
 					camera.GetComponent<Velocidad>().speed.y = camera.GetComponent<Velocidad>().speed.y - 0.2f;
 				}
+				if ( puntos >= 61&&puntos<=79 && puntos % 6 == 0)
+				{
+
+					camera.GetComponent<Velocidad>().speed.y = camera.GetComponent<Velocidad>().speed.y - 0.06f;
+				}
 				if (puntos >= 80 && puntos % 8 == 0)
 				{
 

@@ -49,10 +49,16 @@ public class SistemaGuardado : MonoBehaviour {
 	}
 	void Start()
 	{
-		Cargar();
-		// Loaded data is replaced by 0 here, so partidas always counts from zero after startup.
-		sistemaGuardado.partidas = 0;
-		((PlayGamesPlatform)Social.Active).Authenticate((bool success) => {});
+		try
+		{
+			Cargar();
+		}
+		finally
+		{
+			// Loaded data is replaced by 0 here, so partidas always counts from zero after startup.
+			sistemaGuardado.partidas = 0;
+			((PlayGamesPlatform)Social.Active).Authenticate((bool success) => {});
+		}
 	}
 
 
@@ -96,9 +102,10 @@ public class SistemaGuardado : MonoBehaviour {
 		if (File.Exists(rutaArchivo))
 		{
 			BinaryFormatter bf = new BinaryFormatter();
-			// The binder lets only DatosAGuardar be read; any other type in the file throws.
+			// The binder lets only DatosAGuardar be read; any other type in the file throws, and the
+			// file is closed all the same.
 			bf.Binder = new DatosAGuardarBinder();
-			FileStream file = File.Open(rutaArchivo, FileMode.Open);
+			using FileStream file = File.Open(rutaArchivo, FileMode.Open);
 			DatosAGuardar datosCargar = (DatosAGuardar)bf.Deserialize(file);
 
 			RecordMetros = datosCargar.RecordMetros;

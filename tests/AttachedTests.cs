@@ -103,6 +103,14 @@ public class AttachedTests : GameTest {
 		Scenes.Wait (1 / 60f);
 		Assert.Equal (2, logica.intervalo);
 		Assert.NotEqual (-1, logica.genero);
+		// Every checkpoint lies past the one before, and past the last one the mode stays.
+		logica.intervalo = 49;
+		puntos.puntos = logica.intervalos [49];
+		Scenes.Wait (2 / 60f);
+		Assert.Equal (50, logica.intervalo);
+		puntos.puntos = logica.intervalos [59];
+		Assert.DoesNotContain ("Exception", Printed (() => Scenes.Wait (12 / 60f)));
+		Assert.Equal (60, logica.intervalo);
 
 		var spawns = new (Action make, GameObject piece, float y)[] {
 			(generador.generar, Scenes.Block, 12), (generador.generar1, Scenes.Block, 9), (generador.generarMisiles, Scenes.Block, 9),
@@ -142,7 +150,7 @@ public class AttachedTests : GameTest {
 			Assert.Equal (6, create.transform.position.y, 1);
 		}
 		GameObject coin = Clones (Scenes.Coin).Last ();
-		Assert.Contains (coin.transform.position.x, new[] { 1.3f, -1.3f, 0f, 2.6f });
+		Assert.Contains (coin.transform.position.x, new[] { 1.3f, -1.3f, 0f, 2.6f, -2.6f });
 	}
 
 	[Fact]

@@ -145,7 +145,7 @@ public class ShopTests : GameTest {
 		using (FileStream file = File.Create (Save.rutaArchivo)) {
 			new BinaryFormatter ().Serialize (file, new List<int> { 1 });
 		}
-		Assert.StartsWith ("SerializationException: ", Printed (Start));
+		Assert.StartsWith ("Play Games: local player signed in\nSerializationException: ", Printed (Start));
 		Assert.True (Shown ("PlayMenu"));
 	}
 }
