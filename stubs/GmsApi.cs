@@ -5,7 +5,3 @@ namespace Com.Google.Android.Gms.Common.Api {
 	public interface GoogleApiClient { }
 	public interface PendingResult<R> { }
 }
-
-namespace Com.Google.Android.Gms.Games.Stats {
-	public interface Stats_LoadPlayerStatsResultObject { }
-}
