@@ -8,6 +8,6 @@ namespace Com.Google.Android.Gms.Common.Api {
 	/// Callback invoked with the finished result of a pending call.
 	/// </summary>
 	public interface ResultCallback<R> where R : Result {
-		void onResult(R arg_Result_1);
+		void onResult(R result);
 	}
 }

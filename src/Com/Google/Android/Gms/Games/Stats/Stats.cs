@@ -5,9 +5,9 @@ using GooglePlayGames.BasicApi;
 
 namespace Com.Google.Android.Gms.Games.Stats {
 	/// <summary>
-	/// Loads player stats; the bool is passed through to the request.
+	/// Loads player stats; forceReload is passed through to the request.
 	/// </summary>
 	public interface Stats {
-		Com.Google.Android.Gms.Common.Api.PendingResult<Stats_LoadPlayerStatsResult> loadPlayerStats(Com.Google.Android.Gms.Common.Api.GoogleApiClient arg_GoogleApiClient_1, bool arg_bool_2);
+		Com.Google.Android.Gms.Common.Api.PendingResult<Stats_LoadPlayerStatsResult> loadPlayerStats(Com.Google.Android.Gms.Common.Api.GoogleApiClient apiClient, bool forceReload);
 	}
 }
