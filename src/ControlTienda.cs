@@ -378,7 +378,7 @@ public class ControlTienda : MonoBehaviour
 	{
 		if (SistemaGuardado.sistemaGuardado.pet1 != 1 && SistemaGuardado.sistemaGuardado.monedasTotales >= precio1 && pet == 1) {
 			GameAnalytics.NewResourceEvent (GAResourceFlowType.Sink, "Monedas", precio1, "Compra", "CompraPetVida");
-			GameAnalytics.NewDesignEvent ("Compra:Pet1:PartidasTotales", (float)SistemaGuardado.sistemaGuardado.partidasTotales);
+			GameAnalytics.NewDesignEvent ("Compra:Pet1:PartidasTotales", SistemaGuardado.sistemaGuardado.partidasTotales);
 			SistemaGuardado.sistemaGuardado.pet1 = 1;
 			SistemaGuardado.sistemaGuardado.Guardar ();
 			SistemaGuardado.sistemaGuardado.monedasTotales = SistemaGuardado.sistemaGuardado.monedasTotales - precio1;
@@ -386,7 +386,7 @@ public class ControlTienda : MonoBehaviour
 		}
 		if (SistemaGuardado.sistemaGuardado.pet2 != 1 && EstadoJuego.GetComponent<SistemaGuardado> ().monedasTotales >= precio2 && pet == 2) {
 			GameAnalytics.NewResourceEvent (GAResourceFlowType.Sink, "Monedas", precio2, "Compra", "CompraPetIman");
-			GameAnalytics.NewDesignEvent ("Compra:Pet2:PartidasTotales", (float)SistemaGuardado.sistemaGuardado.partidasTotales);
+			GameAnalytics.NewDesignEvent ("Compra:Pet2:PartidasTotales", SistemaGuardado.sistemaGuardado.partidasTotales);
 			SistemaGuardado.sistemaGuardado.pet2 = 1;
 			SistemaGuardado.sistemaGuardado.Guardar ();
 			SistemaGuardado.sistemaGuardado.monedasTotales = SistemaGuardado.sistemaGuardado.monedasTotales - precio2;
@@ -394,7 +394,7 @@ public class ControlTienda : MonoBehaviour
 		}
 		if (SistemaGuardado.sistemaGuardado.pet3 != 1 && EstadoJuego.GetComponent<SistemaGuardado> ().monedasTotales >= precio3 && pet == 3) {
 			GameAnalytics.NewResourceEvent (GAResourceFlowType.Sink, "Monedas", precio3, "Compra", "CompraPetMultiplicador");
-			GameAnalytics.NewDesignEvent ("Compra:Pet3:PartidasTotales", (float)SistemaGuardado.sistemaGuardado.partidasTotales);
+			GameAnalytics.NewDesignEvent ("Compra:Pet3:PartidasTotales", SistemaGuardado.sistemaGuardado.partidasTotales);
 			SistemaGuardado.sistemaGuardado.pet3 = 1;
 			SistemaGuardado.sistemaGuardado.Guardar ();
 			SistemaGuardado.sistemaGuardado.monedasTotales = SistemaGuardado.sistemaGuardado.monedasTotales - precio3;

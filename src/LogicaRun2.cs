@@ -179,7 +179,7 @@ public class LogicaRun2 : MonoBehaviour {
 			// relax
 			decision = UnityEngine.Random.RandomRange(0,23);
 			// decision is 0 to 22, so listaTrack needs at least 23 prefabs.
-			listaINI.Add((GameObject)(Instantiate(listaTrack[decision], new Vector2(0,30), Quaternion.identity)));
+			listaINI.Add(Instantiate(listaTrack[decision], new Vector2(0,30), Quaternion.identity));
 			Create.transform.position = new Vector2 (0, 30);
 		}
 
@@ -190,7 +190,7 @@ public class LogicaRun2 : MonoBehaviour {
 			// relax
 			decision = UnityEngine.Random.RandomRange(0,11);
 			// decision is 0 to 10, so listaTrack1 needs at least 11 prefabs.
-			listaINI.Add((GameObject)(Instantiate(listaTrack1[decision], new Vector2(0,35), Quaternion.identity)));
+			listaINI.Add(Instantiate(listaTrack1[decision], new Vector2(0,35), Quaternion.identity));
 			Create.transform.position = new Vector2 (0, 35);
 		}
 
@@ -212,16 +212,16 @@ public class LogicaRun2 : MonoBehaviour {
 				switch (UnityEngine.Random.RandomRange (0, 3)) {
 				case 0:
 					// The two pieces of a pair sit 2 units apart, e.g. at -1.56 and 0.44.
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[0], new Vector2(-1.56f,12), Quaternion.identity)));
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[1], new Vector2(0.44f,12), Quaternion.identity)));
+					listaINI.Add(Instantiate(listaTrack2[0], new Vector2(-1.56f,12), Quaternion.identity));
+					listaINI.Add(Instantiate(listaTrack2[1], new Vector2(0.44f,12), Quaternion.identity));
 					break;
 				case 1:
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[2], new Vector2(-1.56f,12), Quaternion.identity)));
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[1], new Vector2(0.44f,12), Quaternion.identity)));
+					listaINI.Add(Instantiate(listaTrack2[2], new Vector2(-1.56f,12), Quaternion.identity));
+					listaINI.Add(Instantiate(listaTrack2[1], new Vector2(0.44f,12), Quaternion.identity));
 					break;
 				case 2:
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[3], new Vector2(-1.56f,12), Quaternion.identity)));
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[1], new Vector2(0.44f,12), Quaternion.identity)));
+					listaINI.Add(Instantiate(listaTrack2[3], new Vector2(-1.56f,12), Quaternion.identity));
+					listaINI.Add(Instantiate(listaTrack2[1], new Vector2(0.44f,12), Quaternion.identity));
 					break;
 				}
 
@@ -233,19 +233,19 @@ public class LogicaRun2 : MonoBehaviour {
 				case 0:
 					// Prefab 1 goes on both outer positions at ±2.1, with the chosen piece at 0.1
 					// between them.
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[1], new Vector2(2.1f,12), Quaternion.identity)));
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[1], new Vector2(-2.1f,12), Quaternion.identity)));
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[0], new Vector2(0.1f,12), Quaternion.identity)));
+					listaINI.Add(Instantiate(listaTrack2[1], new Vector2(2.1f,12), Quaternion.identity));
+					listaINI.Add(Instantiate(listaTrack2[1], new Vector2(-2.1f,12), Quaternion.identity));
+					listaINI.Add(Instantiate(listaTrack2[0], new Vector2(0.1f,12), Quaternion.identity));
 					break;
 				case 1:
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[1], new Vector2(2.1f,12), Quaternion.identity)));
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[1], new Vector2(-2.1f,12), Quaternion.identity)));
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[2], new Vector2(0.1f,12), Quaternion.identity)));
+					listaINI.Add(Instantiate(listaTrack2[1], new Vector2(2.1f,12), Quaternion.identity));
+					listaINI.Add(Instantiate(listaTrack2[1], new Vector2(-2.1f,12), Quaternion.identity));
+					listaINI.Add(Instantiate(listaTrack2[2], new Vector2(0.1f,12), Quaternion.identity));
 					break;
 				case 2:
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[1], new Vector2(2.1f,12), Quaternion.identity)));
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[1], new Vector2(-2.1f,12), Quaternion.identity)));
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[3], new Vector2(0.1f,12), Quaternion.identity)));				
+					listaINI.Add(Instantiate(listaTrack2[1], new Vector2(2.1f,12), Quaternion.identity));
+					listaINI.Add(Instantiate(listaTrack2[1], new Vector2(-2.1f,12), Quaternion.identity));
+					listaINI.Add(Instantiate(listaTrack2[3], new Vector2(0.1f,12), Quaternion.identity));				
 					break;
 				}
 
@@ -255,16 +255,16 @@ public class LogicaRun2 : MonoBehaviour {
 
 				switch (UnityEngine.Random.RandomRange (0, 3)) {
 				case 0:
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[0], new Vector2(1.76f,12), Quaternion.identity)));
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[1], new Vector2(-0.24f,12), Quaternion.identity)));
+					listaINI.Add(Instantiate(listaTrack2[0], new Vector2(1.76f,12), Quaternion.identity));
+					listaINI.Add(Instantiate(listaTrack2[1], new Vector2(-0.24f,12), Quaternion.identity));
 					break;
 				case 1:
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[1], new Vector2(1.76f,12), Quaternion.identity)));
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[2], new Vector2(-0.24f,12), Quaternion.identity)));
+					listaINI.Add(Instantiate(listaTrack2[1], new Vector2(1.76f,12), Quaternion.identity));
+					listaINI.Add(Instantiate(listaTrack2[2], new Vector2(-0.24f,12), Quaternion.identity));
 					break;
 				case 2:
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[1], new Vector2(1.76f,12), Quaternion.identity)));
-					listaINI.Add((GameObject)(Instantiate(listaTrack2[3], new Vector2(-0.24f,12), Quaternion.identity)));
+					listaINI.Add(Instantiate(listaTrack2[1], new Vector2(1.76f,12), Quaternion.identity));
+					listaINI.Add(Instantiate(listaTrack2[3], new Vector2(-0.24f,12), Quaternion.identity));
 					break;
 				}
 
