@@ -59,8 +59,7 @@ public class Moneda : MonoBehaviour {
 
 
 	void IncrementoMonedas(Notification notificacion){
-		var sistema = tipo;
-		switch (sistema) {
+		switch (tipo) {
 		case false:
 
 			// Pet 3 doubles the gain, so a special coin adds 10 instead of 5.

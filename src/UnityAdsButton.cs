@@ -6,10 +6,6 @@ using UnityEngine.Advertisements;
 /// </summary>
 public class UnityAdsButton : MonoBehaviour
 {
-    public UnityAdsButton()
-    {
-    }
-
     private void OnGUI()
     {
         var rect = new Rect(10, 10, 150, 50);
