@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-/// <summary>The jobs of Scene 1: menu, tutorial, run, crash, pause, replay, video, music, credits, ranking.</summary>
+/// <summary>What a player does in Scene 1: menu, tutorial, run, crash, pause, replay, video, music, credits, ranking.</summary>
 public class RunTests : GameTest {
 	static void Ghost () => Player.GetComponent<Collider2D> ().enabled = false;
 

@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-/// <summary>The jobs of Scene 2, the pet shop, and the save file.</summary>
+/// <summary>What a player does in Scene 2, the pet shop, and the save file.</summary>
 public class ShopTests : GameTest {
 	static void Shop () => Assert.True (Scenes.Click ("BotonTienda"));
 
