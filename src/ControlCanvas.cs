@@ -110,7 +110,7 @@ public class ControlCanvas : MonoBehaviour
         i = 0;
         menu();
 
-        if ((Musica.GetComponent<AudioSource>()).isActiveAndEnabled)
+        if (Musica.GetComponent<AudioSource>().isActiveAndEnabled)
         {            
             Musica.GetComponent<Music>().musica=true;
         }
